@@ -180,7 +180,9 @@ public class scriptCanendar : MonoBehaviour
 		// Steps back to the Monday on or before this day. Wednesday (3): (7-3)%7-6 = -2. Sunday
 		// (0): 0-6 = -6, the Monday before.
 		dtLastMonday   = dtToday.AddDays(((7 - (int)dtToday.DayOfWeek) % 7) - 6);
-		dtLastSaturday = dtToday.AddDays(((7 - (int)dtToday.DayOfWeek) % 7) - 1);
+		// Steps back to the Saturday on or before this day. Wednesday (3): -(4%7) = -4. Saturday
+		// (6): -(7%7) = 0, the same day.
+		dtLastSaturday = dtToday.AddDays(      0  - ((int)dtToday.DayOfWeek + 1) % 7 );
 
 
 		// 週の開始チェック
@@ -420,6 +422,7 @@ public class scriptCanendar : MonoBehaviour
 									iY3 = iY3 + 6 ;
 									break ;
 								}
+								iY3 = iY3 % 7 ;
 								// In the first row, counting starts at the column whose weekday
 								// matches day 1 and then continues. Later rows keep counting until
 								// endDd.

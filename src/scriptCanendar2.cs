@@ -288,9 +288,9 @@ public class scriptCanendar2 : MonoBehaviour {
         // Sunday. For a Wednesday, (7-3)%7-6 = -2, which is the Monday two days earlier. For a
         // Sunday, 0-6 = -6.
         dtLastMonday = dtToday.AddDays((int)((7 - (int)dtToday.DayOfWeek) % 7) - 6);//今日から前週の月曜日をオブジェクトにする
-        // Gives the Saturday before the coming Sunday. For a Wednesday, 4-1 = +3, a later day, so
-        // the Saturday-start week can begin after today.
-        dtLastSaturday = dtToday.AddDays((int)((7 - (int)dtToday.DayOfWeek) % 7) - 1);//今日から前週の土曜日をオブジェクトにする
+        // Moves back to the most recent Saturday; when today is a Saturday it stays on today. For a
+        // Wednesday, -(3+1)%7 = -4, the Saturday four days earlier.
+        dtLastSaturday = dtToday.AddDays((int)0 - ((int)dtToday.DayOfWeek + 1) % 7);//今日から前週の土曜日をオブジェクトにする
         dtStartDay = dtLastSunday;                                             //基準は日曜日
         switch (startYoubi) {
         case (startYoubi_Monday):
@@ -475,10 +475,9 @@ public class scriptCanendar2 : MonoBehaviour {
                             iY += 6;
                             break;
                     }
+                    iY %= 7;
                     // The first row begins drawing at the cell whose weekday matches the 1st of
-                    // the month, and later rows draw until endDd. iY is not reduced modulo 7 here,
-                    // so with a Saturday start, iY runs 6 to 12 and the 1st only fits when it
-                    // falls on a Saturday.
+                    // the month, and later rows draw until endDd.
                     if (
                            (week == 1 && (this.iDay > 0 || iY == int.Parse(startWeekday.ToString("d"))))
                         || (week != 1 && (this.iDay < endDd)))
@@ -2368,8 +2367,7 @@ public class scriptCanendar2 : MonoBehaviour {
                 break;
         }
         debugPrint("unmatch? commonGetYoubiTitle iY = " + iY.ToString());
-        // This marker appears when the weekday index is outside 0 to 6, which the Saturday-start
-        // month grid can pass.
+        // This marker appears when the weekday index is outside 0 to 6.
         return "***";
     }
 

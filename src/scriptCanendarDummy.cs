@@ -364,9 +364,9 @@ public class scriptCanendarDummy : MonoBehaviour {
 		// Worked values: Wednesday (3) gives (7-3)%7-6 = -2, the Monday before. Sunday (0) gives
 		// 0-6 = -6, the Monday six days back. Monday (1) gives 6-6 = 0, today.
 		dtLastMonday  = dtToday.AddDays((double)((7 - (int)dtToday.DayOfWeek) % 7 - 6));
-		// Worked values: Wednesday (3) gives 4-1 = +3, the Saturday after. Saturday (6) gives 1-1
-		// = 0, today. Sunday (0) gives 0-1 = -1, the day before.
-		dtLastSaturday= dtToday.AddDays((double)((7 - (int)dtToday.DayOfWeek) % 7 - 1));
+		// Worked values: Wednesday (3) gives -(4%7) = -4, the Saturday before. Saturday (6) gives
+		// -(7%7) = 0, today. Sunday (0) gives -(1%7) = -1, the day before.
+		dtLastSaturday= dtToday.AddDays((double)(0 - ((int)dtToday.DayOfWeek + 1) % 7));
 
 		// The Sunday start is also the fallback when startYoubi holds a value outside the three
 		// known options.
