@@ -73,6 +73,8 @@ public class scriptCanendar : MonoBehaviour
 		// Settings are read before initializeCalendar because startYoubi, seiriTerm and seiriDays
 		// drive the week start and the predictions.
 		commonReadSetting() ;
+		// A day without data opens with the last values entered, also after a restart.
+		commonReadLastInput(nowYyyyMmDd) ;
 		initializeCalendar() ;
 		// The Graph Maker objects start hidden and are shown only on the graph screen.
 		setupGraph(false);
@@ -116,6 +118,7 @@ public class scriptCanendar : MonoBehaviour
 				// as at startup.
 				commonWriteSetting();
 				commonReadSetting();
+				initializeCalendar() ;
 			}
 			break;
 		case iModeTypeInputDaysDetail :
@@ -127,6 +130,7 @@ public class scriptCanendar : MonoBehaviour
 				// the on-screen buttons do.
 				commonWriteInputDaysDetail( strInputDayYyyyMmDd ) ;
 				commonWriteInputDaysDetailMemo( strInputDayYyyyMmDd ) ;
+				initializeCalendar() ;
 			}
 			break;
 		case iModeTypeGraphs :
@@ -1835,7 +1839,8 @@ public class scriptCanendar : MonoBehaviour
 
 
 	/// <summary>
-	/// Reads the last entered values into iKisoTaion and iTaiju, the input fields themselves.
+	/// Reads the last entered values into iKisoTaionDefault and iTaijuDefault, which a day without
+	/// data opens with.
 	/// </summary>
 	public bool commonReadLastInput(string paramYyyyMmDdStr){
 		FileInfo fi = new System.IO.FileInfo (Application.persistentDataPath + fileRoot + fileNameLastInput);
@@ -1855,9 +1860,9 @@ public class scriptCanendar : MonoBehaviour
 					//必ず2つに分割される
 				}else{
 					if(strTemp2[0].Equals("iKisoTaionDefault")){
-						iKisoTaion = float.Parse( strTemp2[1] ) ;
+						iKisoTaionDefault = float.Parse( strTemp2[1] ) ;
 					}else if(strTemp2[0].Equals("iTaijuDefault")){
-						iTaiju = float.Parse( strTemp2[1] ) ;
+						iTaijuDefault = float.Parse( strTemp2[1] ) ;
 					}
 				}
 			}

@@ -175,6 +175,7 @@ public class scriptCanendar2 : MonoBehaviour {
         nowYyyyMmDd = System.DateTime.Now.ToString("yyyy/MM/dd");             //今日をデフォルト初期値にしておく
 
         commonReadSetting();
+        commonReadLastInput(nowYyyyMmDd);    //前回の最終入力値を読み込む
         initializeCalendar();
         setupGraph(false);
     }
@@ -1744,8 +1745,8 @@ public class scriptCanendar2 : MonoBehaviour {
     }
 
     /// <summary>
-    /// Sets iKisoTaion and iTaiju from the saved defaults when the file exists, but sets
-    /// iKisoTaionDefault and iTaijuDefault when it does not.
+    /// Sets iKisoTaionDefault and iTaijuDefault from the saved last input, or to the built-in
+    /// values when the file does not exist.
     /// </summary>
     public bool commonReadLastInput(string paramYyyyMmDdStr) {
         FileInfo reader = new FileInfo(Application.persistentDataPath + scriptCanendar2.fileRoot + scriptCanendar2.fileNameLastInput);
@@ -1763,9 +1764,9 @@ public class scriptCanendar2 : MonoBehaviour {
                         continue;
                     } else {
                         if (array2[0].Equals("iKisoTaionDefault")) {
-                            this.iKisoTaion = float.Parse(array2[1]); //次データを読み込む
+                            this.iKisoTaionDefault = float.Parse(array2[1]); //次データを読み込む
                         } else if (array2[0].Equals("iTaijuDefault")) {
-                            this.iTaiju = float.Parse(array2[1]); //次データを読み込む
+                            this.iTaijuDefault = float.Parse(array2[1]); //次データを読み込む
                         }
                     }
                 }

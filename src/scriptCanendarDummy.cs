@@ -249,6 +249,9 @@ public class scriptCanendarDummy : MonoBehaviour {
 
 		commonReadSetting();
 
+		// 前回の最終入力値を読み込む
+		commonReadLastInput(nowYyyyMmDd);
+
 		initializeCalendar();
 	}
 	
@@ -286,6 +289,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 					// in the file.
 					commonWriteSetting();
 					commonReadSetting();
+					initializeCalendar();
 				}
 				break;
 			case iModeTypeInputDaysDetail:
@@ -300,6 +304,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 					// edited.
 					commonWriteInputDaysDetail(strInputDayYyyyMmDd);
 					commonWriteInputDaysDetailMemo(strInputDayYyyyMmDd);
+					initializeCalendar();
 				}
 				break;
 			case iModeTypeGraphs:
@@ -2249,11 +2254,11 @@ public class scriptCanendarDummy : MonoBehaviour {
 				}
 				else if (strTemp2[0].Equals("iKisoTaionDefault"))
 				{
-					iKisoTaion= float.Parse(strTemp2[1]);
+					iKisoTaionDefault = float.Parse(strTemp2[1]);
 				}
 				else if (strTemp2[0].Equals("iTaijuDefault"))
 				{
-					iTaiju = float.Parse(strTemp2[1]);
+					iTaijuDefault = float.Parse(strTemp2[1]);
 				}
 			}
 

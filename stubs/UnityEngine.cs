@@ -146,7 +146,7 @@ namespace UnityEngine
 
 	public class GUILayoutOption { }
 
-	/// <summary>A control as OnGUI drew it. Number counts it among its group on the screen: buttons,
+	/// <summary>A control as OnGUI drew it, showing the input it took. Number counts it among its group on the screen: buttons,
 	/// text fields and areas together, toggles, selection grids; labels have none.</summary>
 	public class DrawnControl
 	{
@@ -239,24 +239,26 @@ namespace UnityEngine
 		public static string TextArea(string text) { return Typed("textarea", text, GUI.skin.GetStyle("TextArea")); }
 		static string Typed(string kind, string text, GUIStyle style)
 		{
-			QueuedInput input = GUI.Take(GUI.Draw(kind, "textfield", text, style));
-			return input == null ? text : input.value;
+			DrawnControl control = GUI.Draw(kind, "textfield", text, style);
+			QueuedInput input = GUI.Take(control);
+			if (input != null) control.text = input.value;
+			return control.text;
 		}
 
 		public static bool Toggle(bool value, string text)
 		{
 			DrawnControl control = GUI.Draw("toggle", "toggle", text, GUI.skin.GetStyle("Toggle"));
-			control.on = value;
-			return GUI.Take(control) == null ? value : !value;
+			control.on = GUI.Take(control) == null ? value : !value;
+			return control.on;
 		}
 
 		public static int SelectionGrid(int selected, string[] texts, int xCount, params GUILayoutOption[] options)
 		{
 			DrawnControl control = GUI.Draw("grid", "grid", string.Join(" | ", texts), GUI.skin.GetStyle("Button"));
 			control.items = texts;
-			control.selected = selected;
 			QueuedInput input = GUI.Take(control);
-			return input == null ? selected : int.Parse(input.value);
+			control.selected = input == null ? selected : int.Parse(input.value);
+			return control.selected;
 		}
 	}
 }
