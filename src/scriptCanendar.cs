@@ -1969,7 +1969,7 @@ public class scriptCanendar : MonoBehaviour
 
 	/// <summary>
 	/// True only when there is a recorded end and the day is at least seiriTerm days after the
-	/// latest one. Earlier days are never predicted.
+	/// latest recorded start on or before it, so the next expected period is predicted too.
 	/// </summary>
 	private bool isSeiriAfter(string strTargetYyyyMmDd){
 		int iRet = getSeiribiAfterCount(strTargetYyyyMmDd) ;
@@ -1980,13 +1980,11 @@ public class scriptCanendar : MonoBehaviour
 			return false ;
 		}
 
-		//生理の最終日と比較　生理中か生理最終日以降なら
-		string strEndDte = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count -1) ;
-		System.TimeSpan iDaysDiff = System.DateTime.Parse( strTargetYyyyMmDd ) - System.DateTime.Parse( strEndDte );
-		if(iDaysDiff.Days - seiriTerm >= 0){
+		//直近の生理開始日からの日数と比較　開始日が1日目なので、経過日数は iRet - 1
+		if(iRet - 1 - seiriTerm >= 0){
 			return true ;
 		}else{
-			debugPrint("isSeiriAfter is false bc : strTargetYyyyMmDd = " + strTargetYyyyMmDd + " seiriDays = " + seiriDays + " getSeiribiAfterCountByMod(strTodayTemp) =  " + getSeiribiAfterCountByMod(strTargetYyyyMmDd) + " iDaysDiff.Days = " + iDaysDiff.Days + " seiriTerm = " + seiriTerm);
+			debugPrint("isSeiriAfter is false bc : strTargetYyyyMmDd = " + strTargetYyyyMmDd + " seiriDays = " + seiriDays + " getSeiribiAfterCountByMod(strTodayTemp) =  " + getSeiribiAfterCountByMod(strTargetYyyyMmDd) + " iRet = " + iRet + " seiriTerm = " + seiriTerm);
 			return false ;
 		}
 	}

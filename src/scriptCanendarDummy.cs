@@ -2373,14 +2373,48 @@ public class scriptCanendarDummy : MonoBehaviour {
 		return strBtnTitleAfterSeiri;
 	}
 	
+	/// <summary>
+	/// getBtnTitleAfterCount と同じ補正をした経過日数を，生理予測の判定用に数値で返す
+	/// </summary>
+	/// <returns>補正した経過日数，該当する開始日が無い場合は0</returns>
 	private int getSeiribiAfterCountByMod(string strTargetYyyyMmDd)
 	{
-		return 0;
+		int iAfterCount = getSeiribiAfterCount(strTargetYyyyMmDd);
+
+		string workStrValueEnd;
+		System.TimeSpan dtTemp;
+
+		// 最後の生理終了日より後の日付だけ，1..seiriTerm に補正する
+		if (htSeiribiEnd.Count > 0)
+		{
+			workStrValueEnd = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count-1);
+			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueEnd);
+			if (dtTemp.Days > 0)
+			{
+				iAfterCount = iAfterCount % seiriTerm;
+				if (iAfterCount == 0)
+				{
+					iAfterCount = seiriTerm;
+				}
+			}
+		}
+
+		return iAfterCount;
 	}
 
+	/// <summary>
+	/// 生理予測の対象となる日か 生理終了日が無い場合は予測しない
+	/// </summary>
+	/// <returns>直近の生理開始日から生理周期以上経過していれば true</returns>
 	private bool isSeiriAfter(string strTargetYyyyMmDd)
 	{
-		return true;
+		if (htSeiribiEnd.Count == 0)
+		{
+			return false;
+		}
+
+		// 開始日を1日目とするので，周期分経過した日は seiriTerm + 1 日目
+		return getSeiribiAfterCount(strTargetYyyyMmDd) > seiriTerm;
 	}
 
 	/// <summary>
