@@ -140,10 +140,11 @@ public class Player
 		return true;
 	}
 
-	/// <summary>The screen as text: a line per control in draw order, then the active graphs.</summary>
+	/// <summary>The screen as text: its size, a line per control in draw order, then the active graphs.</summary>
 	public string Show()
 	{
 		StringBuilder screen = new StringBuilder();
+		screen.AppendLine("screen " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height);
 		foreach (DrawnControl control in GUI.drawn)
 		{
 			string number = control.number < 0 ? string.Empty : "#" + control.number;

@@ -67,7 +67,8 @@ public class scriptCanendar : MonoBehaviour
             screenHeight = Screen.width ;
         }
 
-		fontSizeChange = screenWidth / screenHeight;
+		// Font sizes scale with the short side against the 480 by 800 reference screen.
+		fontSizeChange = (float)screenWidth / baseWidth;
 
 
 		// Settings are read before initializeCalendar because startYoubi, seiriTerm and seiriDays

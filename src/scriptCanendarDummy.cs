@@ -245,7 +245,8 @@ public class scriptCanendarDummy : MonoBehaviour {
 			screenHeight = UnityEngine.Screen.width;
 		}
 
-		fontSizeChange = screenWidth / screenHeight;
+		// 文字サイズは基準画面(480*800)に対する短辺の比率で拡大縮小する
+		fontSizeChange = (float)screenWidth / baseWidth;
 
 		commonReadSetting();
 
@@ -258,6 +259,20 @@ public class scriptCanendarDummy : MonoBehaviour {
 	// Update is called once per frame
 	// iKomaOnTouch が iKomaOnTouchMax に達するまでは再入力できない
 	void Update () {
+
+		// 設定された画面の向きを毎フレーム反映する
+		switch (iMuki)
+		{
+			case iMuki_Auto:
+				UnityEngine.Screen.orientation = ScreenOrientation.AutoRotation;
+				break;
+			case iMuki_Tate:
+				UnityEngine.Screen.orientation = ScreenOrientation.Portrait;
+				break;
+			case iMuki_Yoko:
+				UnityEngine.Screen.orientation = ScreenOrientation.LandscapeLeft;
+				break;
+		}
 
 		// Debounce: setting iKomaOnTouch to 0 blocks further key handling for 50 fixed steps. This
 		// stops one held Escape from leaving several screens in a row.
@@ -2057,6 +2072,11 @@ public class scriptCanendarDummy : MonoBehaviour {
 				//ファイルを完全に削除
 				fiData.Delete(); 
 			}
+			else
+			{
+				// ディレクトリを作らないで書き込みを行うとたまに失敗するので，追記
+				fiData.Directory.Create();
+			}
 
 			StreamWriter swData = fiData.AppendText();
 			// Writes the bare number with no newline. The reader parses the whole line as an int.
@@ -2198,6 +2218,11 @@ public class scriptCanendarDummy : MonoBehaviour {
 			{
 				//ファイルを完全に削除
 				fiData.Delete(); 
+			}
+			else
+			{
+				// ディレクトリを作らないで書き込みを行うとたまに失敗するので，追記
+				fiData.Directory.Create();
 			}
 
 			// Same "name=value" format that commonReadSetting parses. Names must match on both
