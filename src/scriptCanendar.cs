@@ -142,6 +142,7 @@ public class scriptCanendar : MonoBehaviour
 				// The graph objects are drawn outside IMGUI, so they must be hidden when leaving,
 				// or they stay over the calendar.
 				setupGraph(false) ;
+				initializeCalendar() ;
 			}
 			break;
 		case iModeTypeHistory :
@@ -1094,6 +1095,9 @@ public class scriptCanendar : MonoBehaviour
 			return ;
 		}
 		debugPrint("test" + scriptWMG_Axis_GraphTaiju.yAxisLabels.Count);
+		// The graph plots the whole shown month in either view, so the month is loaded first.
+		// Leaving the graph screen reloads the calendar's own range through initializeCalendar.
+		commonReadCalendarDataByTerm(startYyyyMmDd, endYyyyMmDd);
 
 		// 軸の矢印は表示しない
 		scriptWMG_Axis_GraphTaiju.yAxisArrows[0] = false ;
@@ -1134,8 +1138,6 @@ public class scriptCanendar : MonoBehaviour
 				scriptWMG_SeriesTaiju.pointValues.Add(new Vector2(0f, 0f));
 			}else{
 				strHiduke = System.DateTime.Parse(nowYyyyMm + "/" + (iX + 1)).ToString("yyyy/MM/dd");
-				// The data maps hold only the days of the loaded period, so this reads the shown
-				// month only in month view.
 				if(cKisoTaion.ContainsKey(strHiduke) && float.Parse(cKisoTaion[strHiduke].ToString()) > 0 ){
 					float fTaion = float.Parse(cKisoTaion[strHiduke].ToString()) ;
 					scriptWMG_SeriesKisoTaion.pointValues.Add(new Vector2(0f, fTaion));
@@ -1325,6 +1327,7 @@ public class scriptCanendar : MonoBehaviour
 				{
 					iModeType = iModeTypeHistory ;
 					setupGraph(false) ;
+					initializeCalendar() ;
 					return ;
 				}
 				// カレンダー画面へ
@@ -1332,6 +1335,7 @@ public class scriptCanendar : MonoBehaviour
 				{
 					iModeType = iModeTypeCalendar ;
 					setupGraph(false) ;
+					initializeCalendar() ;
 					return ;
 				}
 				// 設定画面へ
@@ -1339,6 +1343,7 @@ public class scriptCanendar : MonoBehaviour
 				{
 					iModeType = iModeTypeSetting ;
 					setupGraph(false) ;
+					initializeCalendar() ;
 					return ;
 				}
 			GUILayout.EndHorizontal();

@@ -1076,6 +1076,7 @@ public class scriptCanendar2 : MonoBehaviour {
         }
 
         debugPrint("test" + scriptWMG_Axis_GraphTaiju.yAxisLabels.Count);
+        commonReadCalendarDataByTerm(startYyyyMmDd, endYyyyMmDd);   //週表示でもグラフは表示月の全日分を読み込む
         scriptWMG_Axis_GraphTaiju.yAxisArrows[0] = false;   //矢印非表示画面端の誤魔化し用だが、画面の作りに合わせて常に非表示にすることにした
         scriptWMG_Axis_GraphTaiju.yAxisArrows[1] = false;
         scriptWMG_Axis_GraphTaiju.xAxisArrows[0] = false;
@@ -1285,14 +1286,17 @@ public class scriptCanendar2 : MonoBehaviour {
         if (GUILayout.Button(commonGetButtonTitle_SeiriRireki(), buttonCenteredStyle)) {
             this.iModeType = iModeTypeHistory;
             setupGraph(false);
+            initializeCalendar();  //カレンダーセット初期化
             return;
         } else if (GUILayout.Button(commonGetButtonTitle_Calendar(), buttonCenteredStyle)) {
             this.iModeType = iModeTypeCalendar;
             setupGraph(false);
+            initializeCalendar();  //カレンダーセット初期化
             return;
         } else if (GUILayout.Button(commonGetButtonTitle_Settei(), buttonCenteredStyle)) {
             this.iModeType = iModeTypeSetting;
             setupGraph(false);
+            initializeCalendar();  //カレンダーセット初期化
             return;
         }
         GUILayout.EndHorizontal();

@@ -254,6 +254,9 @@ public class scriptCanendarDummy : MonoBehaviour {
 		commonReadLastInput(nowYyyyMmDd);
 
 		initializeCalendar();
+
+		// グラフはグラフ画面でのみ表示する
+		setupGraph(false);
 	}
 	
 	// Update is called once per frame
@@ -333,6 +336,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 					// The graph objects are hidden when leaving graph mode. Otherwise they would
 					// stay drawn over the calendar.
 					setupGraph(false); // グラフ終了
+					initializeCalendar(); // カレンダーの表示範囲を読み直す
 				}
 				break;
 			case iModeTypeHistory:
@@ -1376,6 +1380,9 @@ public class scriptCanendarDummy : MonoBehaviour {
 
 		debugPrint("test" + scriptWMG_Axis_GraphTaiju.yAxisLabels.Count);
 
+		// 週表示でもグラフは表示月の全日分を読み込む(グラフ終了時に initializeCalendar で読み直す)
+		commonReadCalendarDataByTerm(startYyyyMmDd, endYyyyMmDd);
+
 		// Turns off both arrow heads on both axes of each graph.
 		scriptWMG_Axis_GraphTaiju.yAxisArrows[0] = false;
 		scriptWMG_Axis_GraphTaiju.yAxisArrows[1] = false;
@@ -1641,18 +1648,21 @@ public class scriptCanendarDummy : MonoBehaviour {
 		{
 			iModeType = iModeTypeHistory;
 			setupGraph(false); // グラフ終了
+			initializeCalendar(); // カレンダーの表示範囲を読み直す
 			return;
 		}
 		if (GUILayout.Button((commonGetButtonTitle_Calendar()), buttonCenteredStyle))
 		{
 			iModeType = iModeTypeCalendar;
 			setupGraph(false); // グラフ終了
+			initializeCalendar(); // カレンダーの表示範囲を読み直す
 			return;
 		}
 		if (GUILayout.Button((commonGetButtonTitle_Settei()), buttonCenteredStyle))
 		{
 			iModeType = iModeTypeSetting;
 			setupGraph(false); // グラフ終了
+			initializeCalendar(); // カレンダーの表示範囲を読み直す
 			return;
 		}
 		GUILayout.EndHorizontal();
