@@ -134,9 +134,9 @@ public class JobTests
 	public void Settings_are_saved_read_at_start_and_take_effect(string component)
 	{
 		using TestApp app = new TestApp(component);
-		app.Enter(10, "type 0 36.7", "type 1 52.4", app.MarkStart, app.MarkEnd);
 		app.Do("tap 設定", "type 0 ", "type 2 30", "type 3 11", "type 4 12", "type 5 33", "type 5 x",
 			"select 0 2", "select 1 1", "select 2 1", "select 3 1", "select 4 1", "tap カレンダー");
+		app.Enter(10, "type 0 36.7", "type 1 52.4", app.MarkStart, app.MarkEnd);
 		string setting = app.Data("setting.txt");
 		foreach (string line in new[] { "seiriTerm=28", "fontSizeBaseLabelNormal=30", "fontSizeBaseLabelLittle=11", "fontSizeBaseBox=12",
 			"fontSizeBaseButton=33", "iMuki=2", "hyojiTaion=1", "hyojiTaiju=1", "startYoubi=1", "dateFormatSetup=1" })
