@@ -2373,31 +2373,8 @@ public class scriptCanendarDummy : MonoBehaviour {
 	/// <returns>The seiribi termed before with after btn title.</returns>
 	private string getBtnTitleAfterCount(string strTargetYyyyMmDd)
 	{
-		int iBtnTitle = getSeiribiAfterCount(strTargetYyyyMmDd);
+		int iBtnTitle = getSeiribiAfterCountByMod(strTargetYyyyMmDd);
 		string strBtnTitleAfterSeiri = string.Empty;
-
-		string workStrValueStart;
-		System.TimeSpan dtTemp;
-
-
-		// The count is wrapped into the cycle only for dates after the last recorded end day.
-		// Dates up to and including that end show the raw count from the latest start.
-		if (htSeiribiEnd.Count > 0)
-		{
-			workStrValueStart = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count-1);
-			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueStart);
-			if (dtTemp.Days > 0)
-			{
-				// Wraps the count into 1..seiriTerm. With seiriTerm 28, day 29 shows 1 and day 28
-				// gives 0, which is turned back into 28. seiriTerm comes from the settings and is
-				// the divisor here.
-				iBtnTitle = iBtnTitle % seiriTerm;
-				if (iBtnTitle == 0)
-				{
-					iBtnTitle = seiriTerm;
-				}
-			}
-		}
 				
 		// A count of 0 means no start on or before the date, so no bracket text is shown.
 		if (iBtnTitle != 0)
@@ -2409,7 +2386,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// getBtnTitleAfterCount と同じ補正をした経過日数を，生理予測の判定用に数値で返す
+	/// 経過日数を生理周期で補正した値を数値で返す ボタン表示と生理予測の判定に使う
 	/// </summary>
 	/// <returns>補正した経過日数，該当する開始日が無い場合は0</returns>
 	private int getSeiribiAfterCountByMod(string strTargetYyyyMmDd)
@@ -2419,13 +2396,17 @@ public class scriptCanendarDummy : MonoBehaviour {
 		string workStrValueEnd;
 		System.TimeSpan dtTemp;
 
-		// 最後の生理終了日より後の日付だけ，1..seiriTerm に補正する
+		// The count is wrapped into the cycle only for dates after the last recorded end day.
+		// Dates up to and including that end show the raw count from the latest start.
 		if (htSeiribiEnd.Count > 0)
 		{
 			workStrValueEnd = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count-1);
 			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueEnd);
 			if (dtTemp.Days > 0)
 			{
+				// Wraps the count into 1..seiriTerm. With seiriTerm 28, day 29 shows 1 and day 28
+				// gives 0, which is turned back into 28. seiriTerm comes from the settings and is
+				// the divisor here.
 				iAfterCount = iAfterCount % seiriTerm;
 				if (iAfterCount == 0)
 				{
