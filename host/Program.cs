@@ -40,7 +40,17 @@ string line;
 while ((line = Console.ReadLine()) != null)
 {
 	Console.WriteLine("> " + line);
-	if (!player.Step(line))
+	bool running;
+	try
+	{
+		running = player.Step(line);
+	}
+	catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+	{
+		Console.Error.WriteLine("not a command: " + line);
+		continue;
+	}
+	if (!running)
 	{
 		Console.WriteLine("(quit)");
 		break;
