@@ -178,17 +178,17 @@ namespace UnityEngine
 		/// <summary>The input the host queued for the next OnGUI.</summary>
 		public static readonly List<QueuedInput> queued = new List<QueuedInput>();
 
-		public static void Label(Rect position, string text) { Draw("label", null, text, skin.GetStyle("Label")); }
+		public static void Label(Rect position, string text) { Draw("label", text, skin.GetStyle("Label")); }
 
-		internal static DrawnControl Draw(string kind, string group, string text, GUIStyle style)
+		internal static DrawnControl Draw(string kind, string text, GUIStyle style)
 		{
 			DrawnControl control = new DrawnControl { kind = kind, text = text, fontSize = style.fontSize, color = backgroundColor };
-			if (group != null)
+			if (kind != "label")
 			{
 				control.number = 0;
 				foreach (DrawnControl earlier in drawn)
 				{
-					if (Group(earlier.kind) == group) control.number++;
+					if (Group(earlier.kind) == Group(kind)) control.number++;
 				}
 			}
 			drawn.Add(control);
@@ -227,19 +227,19 @@ namespace UnityEngine
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 
 		public static void Label(string text) { Label(text, GUI.skin.GetStyle("Label")); }
-		public static void Label(string text, GUIStyle style) { GUI.Draw("label", null, text, style); }
+		public static void Label(string text, GUIStyle style) { GUI.Draw("label", text, style); }
 
 		public static bool Button(string text) { return Button(text, GUI.skin.GetStyle("Button")); }
 		public static bool Button(string text, GUIStyle style)
 		{
-			return GUI.Take(GUI.Draw("button", "button", text, style)) != null;
+			return GUI.Take(GUI.Draw("button", text, style)) != null;
 		}
 
 		public static string TextField(string text) { return Typed("textfield", text, GUI.skin.GetStyle("TextField")); }
 		public static string TextArea(string text) { return Typed("textarea", text, GUI.skin.GetStyle("TextArea")); }
 		static string Typed(string kind, string text, GUIStyle style)
 		{
-			DrawnControl control = GUI.Draw(kind, "textfield", text, style);
+			DrawnControl control = GUI.Draw(kind, text, style);
 			QueuedInput input = GUI.Take(control);
 			if (input != null) control.text = input.value;
 			return control.text;
@@ -247,14 +247,14 @@ namespace UnityEngine
 
 		public static bool Toggle(bool value, string text)
 		{
-			DrawnControl control = GUI.Draw("toggle", "toggle", text, GUI.skin.GetStyle("Toggle"));
+			DrawnControl control = GUI.Draw("toggle", text, GUI.skin.GetStyle("Toggle"));
 			control.on = GUI.Take(control) == null ? value : !value;
 			return control.on;
 		}
 
 		public static int SelectionGrid(int selected, string[] texts, int xCount, params GUILayoutOption[] options)
 		{
-			DrawnControl control = GUI.Draw("grid", "grid", string.Join(" | ", texts), GUI.skin.GetStyle("Button"));
+			DrawnControl control = GUI.Draw("grid", string.Join(" | ", texts), GUI.skin.GetStyle("Button"));
 			control.items = texts;
 			QueuedInput input = GUI.Take(control);
 			control.selected = input == null ? selected : int.Parse(input.value);
