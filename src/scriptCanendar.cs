@@ -1938,8 +1938,9 @@ public class scriptCanendar : MonoBehaviour
 			string strEndDte = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count -1) ;
 			System.TimeSpan iDaysDiff = System.DateTime.Parse( strTargetYyyyMmDd ) - System.DateTime.Parse( strEndDte );
 			// After the last recorded end, the count wraps every seiriTerm days so it shows
-			// predicted cycles. With term 28: 29 gives 1, 56 gives 0 and is shown as 28.
-			if(iDaysDiff.Days > 0){
+			// predicted cycles. With term 28: 29 gives 1, 56 gives 0 and is shown as 28. A term of
+			// 0 leaves the count unwrapped.
+			if(iDaysDiff.Days > 0 && seiriTerm > 0){
 				//生理の最終日と比較して、生理の範囲内の日付だった場合は、
 				iRet %= seiriTerm ;
 				if(iRet == 0 ){
@@ -1962,7 +1963,7 @@ public class scriptCanendar : MonoBehaviour
 		if(htSeiribiEnd.Count > 0){
 			string strEndDte = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count -1) ;
 			System.TimeSpan iDaysDiff = System.DateTime.Parse( strTargetYyyyMmDd ) - System.DateTime.Parse( strEndDte );
-			if(iDaysDiff.Days > 0){
+			if(iDaysDiff.Days > 0 && seiriTerm > 0){
 				//生理の最終日と比較して、生理の範囲内の日付だった場合は、
 				iRet %= seiriTerm ;
 				if(iRet == 0 ){

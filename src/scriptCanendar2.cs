@@ -1838,10 +1838,10 @@ public class scriptCanendar2 : MonoBehaviour {
 
         // Compares against the newest start only, so dates before it keep the unwrapped count
         // taken from an older start.
-        if (datespan.Days >= 0) {
+        if (datespan.Days >= 0 && seiriTerm > 0) {
             // Wraps the count into one cycle so days past a whole period restart at 1. With
             // seiriTerm 28, a raw count of 30 shows as 2 and a raw count of 28 shows as 28, not 0.
-            // A seiriTerm of 0 from settings makes this a division by zero.
+            // A seiriTerm of 0 from settings leaves the count unwrapped.
             iSeiribiAfterCount %= seiriTerm;
             if (iSeiribiAfterCount == 0) {
                 iSeiribiAfterCount = seiriTerm;
@@ -1865,7 +1865,7 @@ public class scriptCanendar2 : MonoBehaviour {
         datespan = DateTime.Parse(strTargetYyyyMmDd) - DateTime.Parse(workStrValueStart);
         // Uses a strict "> 0" where getBtnTitleAfterCount uses ">= 0"; on the newest start day
         // itself the count is returned unwrapped, which is 1 in both cases.
-        if (datespan.Days > 0) {           //以下の場合、開始が当日の場合が含まれず、2日後境を切ることになり、割り切れないため見送った
+        if (datespan.Days > 0 && seiriTerm > 0) {           //以下の場合、開始が当日の場合が含まれず、2日後境を切ることになり、割り切れないため見送った
             iSeiribiAfterCount %= seiriTerm;
             if (iSeiribiAfterCount == 0) {
                 iSeiribiAfterCount = seiriTerm;

@@ -2402,11 +2402,11 @@ public class scriptCanendarDummy : MonoBehaviour {
 		{
 			workStrValueEnd = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count-1);
 			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueEnd);
-			if (dtTemp.Days > 0)
+			if (dtTemp.Days > 0 && seiriTerm > 0)
 			{
 				// Wraps the count into 1..seiriTerm. With seiriTerm 28, day 29 shows 1 and day 28
-				// gives 0, which is turned back into 28. seiriTerm comes from the settings and is
-				// the divisor here.
+				// gives 0, which is turned back into 28. A seiriTerm of 0 from the settings leaves
+				// the count unwrapped.
 				iAfterCount = iAfterCount % seiriTerm;
 				if (iAfterCount == 0)
 				{

@@ -128,6 +128,8 @@ public class JobTests
 		app.Do("tap 設定", "type 1 3", "tap カレンダー");
 		app.Enter(start, app.MarkStart).Enter(start + 4, app.MarkEnd).Do("tap 翌月");
 		Assert.Equal(new[] { false, true, true, true, false }, Enumerable.Range(9, 5).Select(d => app.DayColor(d).Equals(Color.red)));
+		app.Do("tap 設定", "type 0 0", "tap カレンダー");
+		Assert.Equal(DateTime.DaysInMonth(due.Year, due.Month), app.Days.Count);
 	}
 
 	[Theory, Components]
