@@ -584,7 +584,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 		labelCenteredStyle.fontSize = 10;
 		GUILayout.Label("データパス" + Application.persistentDataPath);
 		GUILayout.Label(outTitleStr);
-		// Pressing this button reads setting.txt as if every line were an integer calendar type.
+		// Pressing this button reads the saved calendar type as commonReadDefaultCalendarType does.
 		// It shows the result in outTitleStr and then returns, skipping the rest of the frame.
 		if (GUILayout.Button(outTitle.ToString()))
 		{
@@ -592,7 +592,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 
 			try
 			{
-				FileInfo fi = new FileInfo(Application.persistentDataPath + fileRoot + fileNameSetting); 
+				FileInfo fi = new FileInfo(Application.persistentDataPath + fileRoot + fileNameDefaultCalendarType); 
 
 				outTitleStr = "成功したし";
 				//ファイルを開く
