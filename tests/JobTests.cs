@@ -203,7 +203,9 @@ public class JobTests
 	public void The_back_key_returns_to_the_calendar_saving_and_quits_from_it(string component)
 	{
 		using TestApp app = new TestApp(component);
-		app.Do("tap 設定", "type 5 30", "back");
+		app.Do("tap 週表示", "tap 設定", "type 5 30", "select 3 1", "back");
+		Assert.Contains(Week(Today.AddDays(-(((int)Today.DayOfWeek + 6) % 7))), app.Labels);
+		app.Do("tap 月表示");
 		Assert.Equal(30, app.Button("前月").fontSize);
 		Assert.Contains("fontSizeBaseButton=30", app.Data("setting.txt"));
 		app.Do("tap 10", "type 0 36.8", "back");
