@@ -188,7 +188,7 @@ public class scriptCanendar : MonoBehaviour
 		dtLastMonday   = dtToday.AddDays(((7 - (int)dtToday.DayOfWeek) % 7) - 6);
 		// Steps back to the Saturday on or before this day. Wednesday (3): -(4%7) = -4. Saturday
 		// (6): -(7%7) = 0, the same day.
-		dtLastSaturday = dtToday.AddDays(      0  - ((int)dtToday.DayOfWeek + 1) % 7 );
+		dtLastSaturday = dtToday.AddDays(-(((int)dtToday.DayOfWeek + 1) % 7));
 
 
 		// 週の開始チェック

@@ -291,7 +291,7 @@ public class scriptCanendar2 : MonoBehaviour {
         dtLastMonday = dtToday.AddDays((int)((7 - (int)dtToday.DayOfWeek) % 7) - 6);//今日から前週の月曜日をオブジェクトにする
         // Moves back to the most recent Saturday; when today is a Saturday it stays on today. For a
         // Wednesday, -(3+1)%7 = -4, the Saturday four days earlier.
-        dtLastSaturday = dtToday.AddDays((int)0 - ((int)dtToday.DayOfWeek + 1) % 7);//今日から前週の土曜日をオブジェクトにする
+        dtLastSaturday = dtToday.AddDays(-(((int)dtToday.DayOfWeek + 1) % 7));//今日から前週の土曜日をオブジェクトにする
         dtStartDay = dtLastSunday;                                             //基準は日曜日
         switch (startYoubi) {
         case (startYoubi_Monday):

@@ -390,7 +390,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 		dtLastMonday  = dtToday.AddDays((double)((7 - (int)dtToday.DayOfWeek) % 7 - 6));
 		// Worked values: Wednesday (3) gives -(4%7) = -4, the Saturday before. Saturday (6) gives
 		// -(7%7) = 0, today. Sunday (0) gives -(1%7) = -1, the day before.
-		dtLastSaturday= dtToday.AddDays((double)(0 - ((int)dtToday.DayOfWeek + 1) % 7));
+		dtLastSaturday= dtToday.AddDays((double)(-(((int)dtToday.DayOfWeek + 1) % 7)));
 
 		// The Sunday start is also the fallback when startYoubi holds a value outside the three
 		// known options.
