@@ -40,7 +40,7 @@ public class JobTests
 	public void Week_view_shows_the_week_of_today_from_the_set_weekday_and_is_kept(string component)
 	{
 		using TestApp app = new TestApp(component);
-		DateTime monday = Today.AddDays(-(((int)Today.DayOfWeek + 6) % 7));
+		DateTime monday = WeekStart(Today, 1);
 		app.Do("tap 設定", "select 3 1", "tap カレンダー", "tap 週表示");
 		Assert.Contains(Week(monday), app.Labels);
 		Assert.Equal(Japanese.Skip(1).Append("日"), app.Weekdays(Japanese));
@@ -159,7 +159,7 @@ public class JobTests
 			string tenth = Date(FirstOfMonth.AddDays(9), "MM/dd/yyyy");
 			Assert.Equal(tenth + " - " + tenth + "   1日間", app.History.Single());
 			app.Do("tap カレンダー", "tap 週表示");
-			DateTime monday = Today.AddDays(-(((int)Today.DayOfWeek + 6) % 7));
+			DateTime monday = WeekStart(Today, 1);
 			Assert.Contains(Week(monday, "MM/dd/yyyy"), app.Labels);
 			app.Do("tap 月表示");
 			app.Restart();
@@ -204,7 +204,7 @@ public class JobTests
 	{
 		using TestApp app = new TestApp(component);
 		app.Do("tap 週表示", "tap 設定", "type 5 30", "select 3 1", "back");
-		Assert.Contains(Week(Today.AddDays(-(((int)Today.DayOfWeek + 6) % 7))), app.Labels);
+		Assert.Contains(Week(WeekStart(Today, 1)), app.Labels);
 		app.Do("tap 月表示");
 		Assert.Equal(30, app.Button("前月").fontSize);
 		Assert.Contains("fontSizeBaseButton=30", app.Data("setting.txt"));

@@ -30,7 +30,7 @@ public class RuleTests
 			Assert.Equal(((int)first.DayOfWeek - firstWeekday + 7) % 7, emptyCells);
 
 			app.Do("tap 週表示");
-			Assert.Contains(Week(reference.AddDays(-(((int)reference.DayOfWeek - firstWeekday + 7) % 7))), app.Labels);
+			Assert.Contains(Week(WeekStart(reference, firstWeekday)), app.Labels);
 			app.Do("tap 月表示");
 		}
 	}

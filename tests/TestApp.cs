@@ -74,6 +74,12 @@ public class TestApp : IDisposable
 		return day.ToString(format, CultureInfo.InvariantCulture);
 	}
 
+	/// <summary>The first day of the week around a day, for weeks that start on firstWeekday (0 is Sunday).</summary>
+	public static DateTime WeekStart(DateTime day, int firstWeekday)
+	{
+		return day.AddDays(-(((int)day.DayOfWeek - firstWeekday + 7) % 7));
+	}
+
 	public static string Week(DateTime start, string format = "yyyy/MM/dd")
 	{
 		return Date(start, format) + " - " + Date(start.AddDays(6), format);
