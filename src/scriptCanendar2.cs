@@ -1094,12 +1094,11 @@ public class scriptCanendar2 : MonoBehaviour {
         scriptWMG_Axis_GraphKisoTaion.xAxisLabels[6] = this.endDd.ToString();   //グラフのX軸の最後のラベル
 
         // 臨界値の設定
-        int iSeiribiAfterCountKisoTaionMax = 38;    //基礎体温の最高値を勝手に定めない
-        int iSeiribiAfterCountKisoTaionMin = 35;    //基礎体温の最小値を勝手に定めない
+        int iTaionMax = 38;    //基礎体温の最高値を勝手に定めない
+        int iTaionMin = 35;    //基礎体温の最小値を勝手に定めない
         // The weight min and max start inverted, so the first real reading sets both.
-        int iSeiribiAfterCountTaijuMax = 0;        //体重の最高値を勝手に定めない
-        int iSeiribiAfterCountTaijuMin = 9999;        //体重の最小値を勝手に定めない
-        int iTaijuDisplayDefaultMax = 52;
+        int iTaijuMax = 0;        //体重の最高値を勝手に定めない
+        int iTaijuMin = 9999;        //体重の最小値を勝手に定めない
         float iTaijuCountTotal = 0;             //
         int iTaijuCount = 0;             //
 
@@ -1117,11 +1116,11 @@ public class scriptCanendar2 : MonoBehaviour {
                 workStrTermHitsuyousei = System.DateTime.Parse(nowYyyyMm + "/" + (i + 1)).ToString("yyyy/MM/dd");
                 if (cKisoTaion.ContainsKey(workStrTermHitsuyousei) && float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()) > 0) {
                     scriptWMG_SeriesKisoTaion.pointValues.Add(new Vector2(0, float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString())));
-                    if (float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()) > iSeiribiAfterCountKisoTaionMax) {
-                        iSeiribiAfterCountKisoTaionMax = Mathf.CeilToInt(float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()));
+                    if (float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()) > iTaionMax) {
+                        iTaionMax = Mathf.CeilToInt(float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()));
                     }
-                    if (float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()) < iSeiribiAfterCountKisoTaionMin) {
-                        iSeiribiAfterCountKisoTaionMin = Mathf.FloorToInt(float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()));
+                    if (float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()) < iTaionMin) {
+                        iTaionMin = Mathf.FloorToInt(float.Parse(cKisoTaion[workStrTermHitsuyousei].ToString()));
                     }
                 } else {
                     scriptWMG_SeriesKisoTaion.pointValues.Add(new Vector2(0, 0));
@@ -1130,11 +1129,11 @@ public class scriptCanendar2 : MonoBehaviour {
                 if (cTaiju.ContainsKey(workStrTermHitsuyousei) && float.Parse(cTaiju[workStrTermHitsuyousei].ToString()) > 0) {
                     iTaijuCount += 1;
                     scriptWMG_SeriesTaiju.pointValues.Add(new Vector2(0, float.Parse(cTaiju[workStrTermHitsuyousei].ToString())));
-                    if (float.Parse(cTaiju[workStrTermHitsuyousei].ToString()) > iSeiribiAfterCountTaijuMax) {
-                        iSeiribiAfterCountTaijuMax = Mathf.CeilToInt(float.Parse(cTaiju[workStrTermHitsuyousei].ToString()));
+                    if (float.Parse(cTaiju[workStrTermHitsuyousei].ToString()) > iTaijuMax) {
+                        iTaijuMax = Mathf.CeilToInt(float.Parse(cTaiju[workStrTermHitsuyousei].ToString()));
                     }
-                    if (float.Parse(cTaiju[workStrTermHitsuyousei].ToString()) < iSeiribiAfterCountTaijuMin) {
-                        iSeiribiAfterCountTaijuMin = Mathf.FloorToInt(float.Parse(cTaiju[workStrTermHitsuyousei].ToString()));
+                    if (float.Parse(cTaiju[workStrTermHitsuyousei].ToString()) < iTaijuMin) {
+                        iTaijuMin = Mathf.FloorToInt(float.Parse(cTaiju[workStrTermHitsuyousei].ToString()));
                     }
                     iTaijuCountTotal += float.Parse(cTaiju[workStrTermHitsuyousei].ToString());
                 } else {
@@ -1144,43 +1143,43 @@ public class scriptCanendar2 : MonoBehaviour {
         }
 
         // 折れ線グラフ　基礎体温グラフ
-        int temp2 = iSeiribiAfterCountKisoTaionMax - iSeiribiAfterCountKisoTaionMin + 1;            //先頭は目盛りの最高値＋1
+        int iTaionMemori = iTaionMax - iTaionMin + 1;            //先頭は目盛りの最高値＋1
         scriptWMG_Axis_GraphKisoTaion.yAxisLabels.Clear();
         scriptWMG_Axis_GraphKisoTaion.yAxisLabels = new List<string>();
-        for (int i = 0; i < temp2; i++) {                //決め打ちで目盛りの最高値＋1まで塗りつぶす
-            scriptWMG_Axis_GraphKisoTaion.yAxisLabels.Add((iSeiribiAfterCountKisoTaionMin + i).ToString());
+        for (int i = 0; i < iTaionMemori; i++) {                //決め打ちで目盛りの最高値＋1まで塗りつぶす
+            scriptWMG_Axis_GraphKisoTaion.yAxisLabels.Add((iTaionMin + i).ToString());
         }
-        scriptWMG_Axis_GraphKisoTaion.yAxisMaxValue = iSeiribiAfterCountKisoTaionMax;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
-        scriptWMG_Axis_GraphKisoTaion.yAxisMinValue = iSeiribiAfterCountKisoTaionMin;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
-        scriptWMG_Axis_GraphKisoTaion.yAxisNumTicks = temp2;    //左 軸の目盛り数
+        scriptWMG_Axis_GraphKisoTaion.yAxisMaxValue = iTaionMax;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
+        scriptWMG_Axis_GraphKisoTaion.yAxisMinValue = iTaionMin;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
+        scriptWMG_Axis_GraphKisoTaion.yAxisNumTicks = iTaionMemori;    //左 軸の目盛り数
 
         // 折れ線グラフ　体重グラフ
         if (iTaijuCount == 0) {
-            iSeiribiAfterCountTaijuMax = 60;
-            iSeiribiAfterCountTaijuMin = 50;
+            iTaijuMax = 60;
+            iTaijuMin = 50;
         } else {
             // The weight axis spans at least 5 around the mean of recorded weights. Readings of 50
             // and 54 give a mean of 52 and an axis from 47 to 57. With no readings it falls back
             // to 50 to 60.
             iTaijuCountTotal = iTaijuCountTotal / iTaijuCount;
-            if (iTaijuCountTotal + 5 > iSeiribiAfterCountTaijuMax) {
-                iSeiribiAfterCountTaijuMax = Mathf.CeilToInt(iTaijuCountTotal + 5); //一旦大雑把に平均値からのプラスマイナスのめもり固定で表示する。
+            if (iTaijuCountTotal + 5 > iTaijuMax) {
+                iTaijuMax = Mathf.CeilToInt(iTaijuCountTotal + 5); //一旦大雑把に平均値からのプラスマイナスのめもり固定で表示する。
             }
 
-            if (iTaijuCountTotal - 5 < iSeiribiAfterCountTaijuMin) {
-                iSeiribiAfterCountTaijuMin = Mathf.FloorToInt(iTaijuCountTotal - 5); //一旦大雑把に平均値からのプラスマイナスのめもり固定で表示する。
+            if (iTaijuCountTotal - 5 < iTaijuMin) {
+                iTaijuMin = Mathf.FloorToInt(iTaijuCountTotal - 5); //一旦大雑把に平均値からのプラスマイナスのめもり固定で表示する。
             }
         }
 
-        int temp = iSeiribiAfterCountTaijuMax - iSeiribiAfterCountTaijuMin + 1;            //先頭は目盛りの最高値＋1
+        int iTaijuMemori = iTaijuMax - iTaijuMin + 1;            //先頭は目盛りの最高値＋1
         scriptWMG_Axis_GraphTaiju.yAxisLabels.Clear();
         scriptWMG_Axis_GraphTaiju.yAxisLabels = new List<string>();
-        for (int i = 0; i < temp; i++) {                //決め打ちで目盛りの最高値＋1まで塗りつぶす
-            scriptWMG_Axis_GraphTaiju.yAxisLabels.Add((iSeiribiAfterCountTaijuMin + i).ToString());
+        for (int i = 0; i < iTaijuMemori; i++) {                //決め打ちで目盛りの最高値＋1まで塗りつぶす
+            scriptWMG_Axis_GraphTaiju.yAxisLabels.Add((iTaijuMin + i).ToString());
         }
-        scriptWMG_Axis_GraphTaiju.yAxisMaxValue = iSeiribiAfterCountTaijuMax;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
-        scriptWMG_Axis_GraphTaiju.yAxisMinValue = iSeiribiAfterCountTaijuMin;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
-        scriptWMG_Axis_GraphTaiju.yAxisNumTicks = temp;    //左 軸の目盛り数
+        scriptWMG_Axis_GraphTaiju.yAxisMaxValue = iTaijuMax;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
+        scriptWMG_Axis_GraphTaiju.yAxisMinValue = iTaijuMin;      //折れ線グラフ内に出力されているの矢印と、右の目盛り
+        scriptWMG_Axis_GraphTaiju.yAxisNumTicks = iTaijuMemori;    //左 軸の目盛り数
 
         scriptWMG_Axis_GraphKisoTaion.refreshGraph();   // grahpのupdateしてくれます
         scriptWMG_Axis_GraphTaiju.refreshGraph();   // grahpのupdateしてくれます
