@@ -2552,7 +2552,6 @@ public class scriptCanendar : MonoBehaviour
 	private string endYyyyMmDd;
 	private int endDd;
 	private int iDay;
-	private int iTemp;
 	private string[] strTemp2 ;
 
 	private DateTime dt ;

@@ -18,8 +18,6 @@ public class scriptCanendar2 : MonoBehaviour {
     private int fontSizeBaseButton = fontSizeBasic; // ボタンサイズは20が標準
 
     private int iKoma = 0;
-    private int iTemp;
-    private string[] strTemp2;
     private DateTime dt;
     private DateTime dtTemp;
     private string nowYyyyMm { get; set; }

@@ -93,7 +93,6 @@ public class scriptCanendarDummy : MonoBehaviour {
 	int endDd = 0;
 
 	int iDay = 0; // カレンダー表示用
-	int iTemp = 0;
 	string[] strTemp2;
 
 	System.DateTime dt;
