@@ -259,12 +259,12 @@ public class scriptCanendar : MonoBehaviour
 		// leave room for padding.
 		if(Screen.width < Screen.height){
             fTateHosei = iTateHoseiTate ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYoko) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTate) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYoko ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTate ;
 		}else{
             fTateHosei = iTateHoseiYoko ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYokoYokomochi) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTateYokomochi) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYokoYokomochi ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTateYokomochi ;
 		}
 
         labelCenteredStyle.fixedWidth = boxCenteredStyle.fixedWidth ;
@@ -278,7 +278,7 @@ public class scriptCanendar : MonoBehaviour
         //月単位と週単位で上部の表示を切り替える
         if(iCalendarType == iCalendarTypeMonth){
             //上端
-            GUILayout.BeginArea( new Rect(0, 0, (float)Screen.width, (float)((float)Screen.height /fTateHosei /2f))) ;
+            GUILayout.BeginArea( new Rect(0, 0, Screen.width, Screen.height /fTateHosei /2f)) ;
                 GUILayout.BeginHorizontal();
                     // 前月へ
                     if( GUILayout.Button( commonGetYaku_ZengetsuKongetsuRaigetsu(-1) , buttonCenteredStyle) )
@@ -314,7 +314,7 @@ public class scriptCanendar : MonoBehaviour
             GUILayout.EndArea();
 
             //下端
-            GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHosei /2f), (float)Screen.width, (float)((float)Screen.height /fTateHosei /2f))) ;
+            GUILayout.BeginArea( new Rect(0, Screen.height /fTateHosei /2f, Screen.width, Screen.height /fTateHosei /2f)) ;
                 GUILayout.BeginHorizontal();
                     // 年月 表示
                     labelCenteredStyle.fixedWidth = 0 ;
@@ -324,7 +324,7 @@ public class scriptCanendar : MonoBehaviour
             GUILayout.EndArea();
         }else{
             //上端
-            GUILayout.BeginArea( new Rect(0, 0, (float)Screen.width, (float)((float)Screen.height /fTateHosei /2f))) ;
+            GUILayout.BeginArea( new Rect(0, 0, Screen.width, Screen.height /fTateHosei /2f)) ;
                 GUILayout.BeginHorizontal();
                     // 前週へ
                     if( GUILayout.Button( commonGetYaku_SensyuKonsyuRaisyu(-7) , buttonCenteredStyle) )
@@ -355,7 +355,7 @@ public class scriptCanendar : MonoBehaviour
             GUILayout.EndArea();
 
             //下端
-            GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHosei /2f), (float)Screen.width, (float)((float)Screen.height /fTateHosei /2f))) ;
+            GUILayout.BeginArea( new Rect(0, Screen.height /fTateHosei /2f, Screen.width, Screen.height /fTateHosei /2f)) ;
                 GUILayout.BeginHorizontal();
                     // 日付 表示
                     labelCenteredStyle.fixedWidth = 0 ;
@@ -367,7 +367,7 @@ public class scriptCanendar : MonoBehaviour
 
 
         //暦部分
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHosei), (float)Screen.width, (float)((float)Screen.height - (float)Screen.height /fTateHosei))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height /fTateHosei, Screen.width, Screen.height - Screen.height /fTateHosei)) ;
 			GUILayout.BeginVertical();
 
 				//１週間
@@ -557,7 +557,7 @@ public class scriptCanendar : MonoBehaviour
 						}
 
                         //日付
-                        dtWork = dtStartDay.AddDays((double)iXX) ;
+                        dtWork = dtStartDay.AddDays(iXX) ;
 						workStrValueStart = dtWork.ToString("yyyy/MM/dd") ;
 
 						//生理パターン
@@ -650,9 +650,9 @@ public class scriptCanendar : MonoBehaviour
 
 		//下部分の半分
 		GUILayout.BeginArea( new Rect(0, 
-										(float)Screen.height - (float)((float)Screen.height /fTateHosei /2f), 
-										(float)Screen.width, 
-										(float)((float)Screen.height /fTateHosei))) ;
+										Screen.height - Screen.height /fTateHosei /2f, 
+										Screen.width, 
+										Screen.height /fTateHosei)) ;
 			GUILayout.BeginHorizontal();
 
 				// 履歴画面へ
@@ -711,12 +711,12 @@ public class scriptCanendar : MonoBehaviour
 		float fTateHoseiCal = 0f ;
         if(Screen.width < Screen.height){
             fTateHoseiCal = iTateHoseiTate ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYoko) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTate) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYoko ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTate ;
         }else{
             fTateHoseiCal = iTateHoseiYoko ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYokoYokomochi) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTateYokomochi) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYokoYokomochi ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTateYokomochi ;
         }
 
 		textFieldCenteredStyle = GUI.skin.GetStyle("TextField");
@@ -727,7 +727,7 @@ public class scriptCanendar : MonoBehaviour
 
 		// Labels take half the width and right-align, so the input fields line up in the right
 		// half.
-		labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+		labelCenteredStyle.fixedWidth = Screen.width /2 ;
 		labelCenteredStyle.alignment = TextAnchor.MiddleRight;
 		if(Screen.width < Screen.height){
 			textFieldCenteredStyle.fixedWidth = (float)(labelCenteredStyle.fixedWidth * 0.9) ;
@@ -741,16 +741,16 @@ public class scriptCanendar : MonoBehaviour
 
 		//上の半分
 		GUILayout.BeginArea( new Rect(0, 
-										(float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f) - (float)Screen.height + (float)((float)Screen.height /fTateHoseiCal), 
-										(float)Screen.width, 
-										(float)((float)Screen.height /fTateHoseiCal /2f))) ;
+										Screen.height - Screen.height /fTateHoseiCal /2f - Screen.height + Screen.height /fTateHoseiCal, 
+										Screen.width, 
+										Screen.height /fTateHoseiCal /2f)) ;
 			GUILayout.BeginHorizontal();
 				GUILayout.Label( commonGetButtonTitle_Settei() );
 			GUILayout.EndHorizontal();
 		GUILayout.EndArea();
 		
 		//下の半分
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHoseiCal), (float)Screen.width, (float)Screen.height - (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height /fTateHoseiCal, Screen.width, Screen.height - Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginVertical();
 
 			// int.Parse throws while a field is empty or half typed. The old value is then kept
@@ -849,7 +849,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//下端
-		GUILayout.BeginArea( new Rect(0, (float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f), (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height - Screen.height /fTateHoseiCal /2f, Screen.width, Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginHorizontal();
 				// 生理履歴へ
 				if( GUILayout.Button( commonGetButtonTitle_SeiriRireki() , buttonCenteredStyle) )
@@ -894,12 +894,12 @@ public class scriptCanendar : MonoBehaviour
 		float fTateHoseiCal = 0f ;
         if(Screen.width < Screen.height){
             fTateHoseiCal = iTateHoseiTate ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYoko) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTate) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYoko ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTate ;
         }else{
             fTateHoseiCal = iTateHoseiYoko ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYokoYokomochi) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTateYokomochi) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYokoYokomochi ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTateYokomochi ;
         }
 
 		textFieldCenteredStyle = GUI.skin.GetStyle("TextField");
@@ -908,7 +908,7 @@ public class scriptCanendar : MonoBehaviour
 		labelCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 		buttonCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 
-		labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+		labelCenteredStyle.fixedWidth = Screen.width /2 ;
 		labelCenteredStyle.alignment = TextAnchor.MiddleCenter;
 		if(Screen.width < Screen.height){
 			textFieldCenteredStyle.fixedWidth = (float)(labelCenteredStyle.fixedWidth * 0.9) ;
@@ -921,7 +921,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//上の半分
-		GUILayout.BeginArea( new Rect(0, 0, (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal /2f))) ;
+		GUILayout.BeginArea( new Rect(0, 0, Screen.width, Screen.height /fTateHoseiCal /2f)) ;
 			GUILayout.BeginHorizontal();
 				// 前日へ
 				if( GUILayout.Button( commonGetYaku_ZenjitsuToujitsuYokujitsu(-1) , buttonCenteredStyle) )
@@ -966,22 +966,22 @@ public class scriptCanendar : MonoBehaviour
 
 		// 日付(yyyyMMdd)
 		GUILayout.BeginArea( new Rect(0, 
-										(float)((float)Screen.height /fTateHoseiCal /2f), 
-										(float)Screen.width, 
-										(float)((float)Screen.height /fTateHoseiCal /2f))) ;
+										Screen.height /fTateHoseiCal /2f, 
+										Screen.width, 
+										Screen.height /fTateHoseiCal /2f)) ;
 			GUILayout.BeginHorizontal();
 				labelCenteredStyle.fixedWidth = 0 ;
 					// strInputDayYyyyMmDd is always stored as "yyyy/MM/dd". Only the label uses
 					// the user's format.
 					string strDate = System.DateTime.Parse(strInputDayYyyyMmDd).ToString(commonGetFormatYyyyMmDd(dateFormatSetup));
 				GUILayout.Label(  strDate) ;
-				labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+				labelCenteredStyle.fixedWidth = Screen.width /2 ;
 			GUILayout.EndHorizontal();
 		GUILayout.EndArea();
 		
 		//下の半分
 		labelCenteredStyle.alignment = TextAnchor.MiddleRight;
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHoseiCal), (float)Screen.width, (float)Screen.height - (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height /fTateHoseiCal, Screen.width, Screen.height - Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginVertical();
 
 			try{
@@ -994,7 +994,7 @@ public class scriptCanendar : MonoBehaviour
 					}
 				GUILayout.EndHorizontal();
 
-				labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+				labelCenteredStyle.fixedWidth = Screen.width /2 ;
 				labelCenteredStyle.alignment = TextAnchor.MiddleRight;
 
 				// 基礎体温
@@ -1036,7 +1036,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//下端
-		GUILayout.BeginArea( new Rect(0, (float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f), (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height - Screen.height /fTateHoseiCal /2f, Screen.width, Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginHorizontal();
 				// 生理履歴へ
 				if( GUILayout.Button( commonGetButtonTitle_SeiriRireki() , buttonCenteredStyle) )
@@ -1246,12 +1246,12 @@ public class scriptCanendar : MonoBehaviour
 		float fTateHoseiCal = 0f ;
         if(Screen.width < Screen.height){
             fTateHoseiCal = iTateHoseiTate ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYoko) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTate) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYoko ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTate ;
         }else{
             fTateHoseiCal = iTateHoseiYoko ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYokoYokomochi) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTateYokomochi) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYokoYokomochi ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTateYokomochi ;
         }
 
 		textFieldCenteredStyle = GUI.skin.GetStyle("TextField");
@@ -1260,7 +1260,7 @@ public class scriptCanendar : MonoBehaviour
 		labelCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 		buttonCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 
-		labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+		labelCenteredStyle.fixedWidth = Screen.width /2 ;
 		labelCenteredStyle.alignment = TextAnchor.MiddleCenter;
 		if(Screen.width < Screen.height){
 			textFieldCenteredStyle.fixedWidth = (float)(labelCenteredStyle.fixedWidth * 0.9) ;
@@ -1273,7 +1273,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//上の半分
-		GUILayout.BeginArea( new Rect(0, 0, (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal /2f))) ;
+		GUILayout.BeginArea( new Rect(0, 0, Screen.width, Screen.height /fTateHoseiCal /2f)) ;
 			GUILayout.BeginHorizontal();
 				// 前月へ
 				if( GUILayout.Button( commonGetYaku_ZengetsuKongetsuRaigetsu(-1) , buttonCenteredStyle) )
@@ -1310,7 +1310,7 @@ public class scriptCanendar : MonoBehaviour
 		GUILayout.EndArea();
 
 		//下の半分
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHoseiCal /2f), (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal /2f))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height /fTateHoseiCal /2f, Screen.width, Screen.height /fTateHoseiCal /2f)) ;
 			GUILayout.BeginHorizontal();
 				labelCenteredStyle.fixedWidth = 0 ;
 				GUILayout.Label( commonGetButtonTitle_Graph() + " " + nowYyyyMmConvert , labelCenteredStyle );
@@ -1320,7 +1320,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//下端
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f)), (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height - Screen.height /fTateHoseiCal /2f, Screen.width, Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginHorizontal();
 				// 生理履歴へ
 				if( GUILayout.Button( commonGetButtonTitle_SeiriRireki() , buttonCenteredStyle) )
@@ -1369,12 +1369,12 @@ public class scriptCanendar : MonoBehaviour
 		float fTateHoseiCal = 0f ;
         if(Screen.width < Screen.height){
             fTateHoseiCal = iTateHoseiTate ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYoko) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTate) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYoko ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTate ;
         }else{
             fTateHoseiCal = iTateHoseiYoko ;
-            boxCenteredStyle.fixedWidth = (float)(Screen.width /iMonthWaruYokoYokomochi) ;
-            boxCenteredStyle.fixedHeight = (float)(Screen.height /iMonthWaruTateYokomochi) ;
+            boxCenteredStyle.fixedWidth = Screen.width /iMonthWaruYokoYokomochi ;
+            boxCenteredStyle.fixedHeight = Screen.height /iMonthWaruTateYokomochi ;
         }
 
 
@@ -1384,7 +1384,7 @@ public class scriptCanendar : MonoBehaviour
 		labelCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 		buttonCenteredStyle.fontSize = (int)( fontSizeBasic * fontSizeChange ) ;
 
-		labelCenteredStyle.fixedWidth = (float)(Screen.width /2) ;
+		labelCenteredStyle.fixedWidth = Screen.width /2 ;
 		labelCenteredStyle.alignment = TextAnchor.MiddleCenter;
 		if(Screen.width < Screen.height){
 			textFieldCenteredStyle.fixedWidth = (float)(labelCenteredStyle.fixedWidth * 0.9) ;
@@ -1398,9 +1398,9 @@ public class scriptCanendar : MonoBehaviour
 
 		//上の半分
 		GUILayout.BeginArea( new Rect(0, 
-										(float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f)- (float)Screen.height + (float)((float)Screen.height /fTateHoseiCal), 
-										(float)Screen.width, 
-										(float)((float)Screen.height /fTateHoseiCal /2f))) ;
+										Screen.height - Screen.height /fTateHoseiCal /2f- Screen.height + Screen.height /fTateHoseiCal, 
+										Screen.width, 
+										Screen.height /fTateHoseiCal /2f)) ;
 				labelCenteredStyle.fixedWidth = 0 ;
 			GUILayout.BeginHorizontal();
 					GUILayout.Label( commonGetButtonTitle_SeiriRireki() );
@@ -1410,10 +1410,10 @@ public class scriptCanendar : MonoBehaviour
 		
 		//下の半分
 		labelCenteredStyle.fixedWidth = 0 ;
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height /fTateHoseiCal), (float)Screen.width, (float)Screen.height - (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height /fTateHoseiCal, Screen.width, Screen.height - Screen.height /fTateHoseiCal)) ;
 		scrollPositionHistory = GUILayout.BeginScrollView(scrollPositionHistory, 
 			GUILayout.Width(Screen.width), 
-			GUILayout.Height(Screen.height - (float)((float)Screen.height /fTateHoseiCal*2f)));
+			GUILayout.Height(Screen.height - Screen.height /fTateHoseiCal*2f));
 
 				// 生理期間("yyyy/MM/dd")
 					for(int iY = htSeiribiStart.Count ; iY > 0 ; iY --){
@@ -1440,7 +1440,7 @@ public class scriptCanendar : MonoBehaviour
 
 
 		//下端
-		GUILayout.BeginArea( new Rect(0, (float)((float)Screen.height - (float)((float)Screen.height /fTateHoseiCal /2f)), (float)Screen.width, (float)((float)Screen.height /fTateHoseiCal))) ;
+		GUILayout.BeginArea( new Rect(0, Screen.height - Screen.height /fTateHoseiCal /2f, Screen.width, Screen.height /fTateHoseiCal)) ;
 			GUILayout.BeginHorizontal();
 				//グラフへ
 				if( GUILayout.Button( commonGetButtonTitle_Graph() , buttonCenteredStyle) )

@@ -282,11 +282,11 @@ public class scriptCanendar2 : MonoBehaviour {
 
         dtToday = DateTime.ParseExact(nowYyyyMmDd , "yyyy/MM/dd", null);            //今日をオブジェクトにする  データベースを参照するため
         // Moves back to the most recent Sunday; when today is a Sunday it stays on today.
-        dtLastSunday = dtToday.AddDays((int)0 - (int)dtToday.DayOfWeek);            //今日から前週の日曜日をオブジェクトにする
+        dtLastSunday = dtToday.AddDays(0 - (int)dtToday.DayOfWeek);            //今日から前週の日曜日をオブジェクトにする
         // Gives the Monday of the week that ends on the coming Sunday, counting today if it is a
         // Sunday. For a Wednesday, (7-3)%7-6 = -2, which is the Monday two days earlier. For a
         // Sunday, 0-6 = -6.
-        dtLastMonday = dtToday.AddDays((int)((7 - (int)dtToday.DayOfWeek) % 7) - 6);//今日から前週の月曜日をオブジェクトにする
+        dtLastMonday = dtToday.AddDays(((7 - (int)dtToday.DayOfWeek) % 7) - 6);//今日から前週の月曜日をオブジェクトにする
         // Moves back to the most recent Saturday; when today is a Saturday it stays on today. For a
         // Wednesday, -(3+1)%7 = -4, the Saturday four days earlier.
         dtLastSaturday = dtToday.AddDays(-(((int)dtToday.DayOfWeek + 1) % 7));//今日から前週の土曜日をオブジェクトにする
@@ -317,16 +317,16 @@ public class scriptCanendar2 : MonoBehaviour {
 
         labelCenteredStyle = GUI.skin.GetStyle("Label");
         labelCenteredStyle.alignment = TextAnchor.MiddleCenter;         //曜日の表示位置を真ん中固定
-        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelNormal * (float)fontSizeChange);
+        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelNormal * fontSizeChange);
 
         buttonCenteredStyle = GUI.skin.GetStyle("Button");
         buttonCenteredStyle.alignment = TextAnchor.MiddleCenter;        //くり返しボタンの位置を真ん中固定
-        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
         buttonCenteredStyle.fixedWidth = 0;
         
         boxCenteredStyle = GUI.skin.GetStyle("Box");
         boxCenteredStyle.alignment = TextAnchor.UpperLeft;              //日付の中の表示位置を左上固定
-        boxCenteredStyle.fontSize = (int)(fontSizeBaseBox * (float)fontSizeChange);
+        boxCenteredStyle.fontSize = (int)(fontSizeBaseBox * fontSizeChange);
 
         this.iDay = 0;                      //日付の初期化
 
@@ -451,7 +451,7 @@ public class scriptCanendar2 : MonoBehaviour {
         if (iCalendarType == iCalendarTypeMonth) {
             labelCenteredStyle.alignment = TextAnchor.UpperLeft;
             labelCenteredStyle.fixedWidth = 0;
-            buttonCenteredStyle.fontSize = (int)(fontSizeBaseBox * (float)fontSizeChange);
+            buttonCenteredStyle.fontSize = (int)(fontSizeBaseBox * fontSizeChange);
             this.todayYyyyMmdd = System.DateTime.Now.ToString("yyyy/MM/dd");  //月解析の範囲を狭くするためreturn GUStrYyyyMmにしてdaysで解析するように変更
             string workYyyyMmDd = string.Empty;
             string workYyyyMmDdJp = string.Empty;
@@ -524,7 +524,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
                         GUILayout.BeginVertical("Box");////表示領域の開始+タイトル左寄せ と日付どこかを押したら入力画面遷移ボタン+文言中央寄せ
                         
-                        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * (float)fontSizeChange);
+                        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * fontSizeChange);
                         // Returning right after the click ends this OnGUI pass, so the rest of the
                         // layout is not drawn in that frame with the data already switched.
                         if (GUILayout.Button(workYyyyMmDdJp)) {// 各日付ボタン（透明）
@@ -535,7 +535,7 @@ public class scriptCanendar2 : MonoBehaviour {
                             return;
                         }
 
-                        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * (float)fontSizeChange);
+                        labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * fontSizeChange);
                         workYyyyMmDdTaion = string.Empty;
                         if (Screen.width < Screen.height) {
                             workYyyyMmDdTaion += getBtnTitleAfterCount(workYyyyMmDd);
@@ -562,7 +562,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
             labelCenteredStyle.alignment = TextAnchor.MiddleCenter;         //曜日の表示位置を真ん中固定
             labelCenteredStyle.fixedWidth = boxCenteredStyle.fixedWidth;
-            buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+            buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
 
             GUI.backgroundColor = colorDefault;
 
@@ -570,7 +570,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
             labelCenteredStyle.alignment = TextAnchor.UpperLeft;
             labelCenteredStyle.fixedWidth = 0;
-            buttonCenteredStyle.fontSize = (int)(fontSizeBaseBox * (float)fontSizeChange);
+            buttonCenteredStyle.fontSize = (int)(fontSizeBaseBox * fontSizeChange);
             this.todayYyyyMmdd = System.DateTime.Now.ToString("yyyy/MM/dd");
             string workYyyyMmDd = string.Empty;
             string workYyyyMmDdJp = string.Empty;
@@ -625,7 +625,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
                 GUILayout.BeginVertical("Box");////表示領域の開始+タイトル左寄せ と日付どこかを押したら入力画面遷移ボタン+文言中央寄せ
                 
-                labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * (float)fontSizeChange);
+                labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * fontSizeChange);
                 if (GUILayout.Button(workYyyyMmDdJp)) {// 各日付ボタン（透明）
                     this.iModeType = iModeTypeInputDaysDetail;
                     this.strInputDayYyyyMmDd = workYyyyMmDd;
@@ -634,7 +634,7 @@ public class scriptCanendar2 : MonoBehaviour {
                     return;
                 }
 
-                labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * (float)fontSizeChange);
+                labelCenteredStyle.fontSize = (int)(fontSizeBaseLabelLittle * fontSizeChange);
                 workYyyyMmDdTaion = string.Empty;
                 // In portrait mode the cycle day gets its own line, but only when a start date
                 // exists on or before the day.
@@ -660,7 +660,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
             labelCenteredStyle.alignment = TextAnchor.MiddleCenter;         //曜日の表示位置を真ん中固定
             labelCenteredStyle.fixedWidth = boxCenteredStyle.fixedWidth;
-            buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+            buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
 
             GUI.backgroundColor = colorDefault;
         }
@@ -727,9 +727,9 @@ public class scriptCanendar2 : MonoBehaviour {
         textFieldCenteredStyle = GUI.skin.GetStyle("TextField");  //一回作るともとに戻すのが面倒なので、以後の設定は無視して1回設定する
         textFieldCenteredStyle.alignment = TextAnchor.MiddleLeft;
 
-        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        labelCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
+        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        labelCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
 
         labelCenteredStyle.fixedWidth = (Screen.width / 2 - iScrollLeftHosei);
         labelCenteredStyle.alignment = TextAnchor.MiddleRight;
@@ -853,7 +853,7 @@ public class scriptCanendar2 : MonoBehaviour {
         GUILayout.EndArea();
 
         //ボタン
-        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
         GUILayout.BeginArea(new Rect(0, Screen.height - (Screen.height / iTateHosei / 2), Screen.width, Screen.height / iTateHosei));
         GUILayout.BeginHorizontal();
 
@@ -899,9 +899,9 @@ public class scriptCanendar2 : MonoBehaviour {
         textFieldCenteredStyle = GUI.skin.GetStyle("TextField");  //左寄せ
         textFieldCenteredStyle.alignment = TextAnchor.MiddleLeft;
 
-        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        labelCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
+        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        labelCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
 
 
         labelCenteredStyle.fixedWidth = (Screen.width / 2);
@@ -1030,7 +1030,7 @@ public class scriptCanendar2 : MonoBehaviour {
 
         //button
         buttonCenteredStyle.fixedWidth = 0;
-        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
         GUILayout.BeginArea(new Rect(0, Screen.height - (Screen.height / iTateHosei / 2), Screen.width, Screen.height / iTateHosei));
         GUILayout.BeginHorizontal();
         if (GUILayout.Button(commonGetButtonTitle_SeiriRireki(), buttonCenteredStyle)) {
@@ -1226,9 +1226,9 @@ public class scriptCanendar2 : MonoBehaviour {
         textFieldCenteredStyle = GUI.skin.GetStyle("TextField");  //左寄せ
         textFieldCenteredStyle.alignment = TextAnchor.MiddleLeft;
 
-        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        labelCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
+        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        labelCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
         
         labelCenteredStyle.fixedWidth = (Screen.width / 2);
         labelCenteredStyle.alignment = TextAnchor.MiddleCenter;
@@ -1276,7 +1276,7 @@ public class scriptCanendar2 : MonoBehaviour {
         GUILayout.EndArea();
 
         //ボタン
-        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
         GUILayout.BeginArea(new Rect(0, Screen.height - (Screen.height / iTateHosei / 2), Screen.width, Screen.height / iTateHosei));
         GUILayout.BeginHorizontal();
 
@@ -1318,9 +1318,9 @@ public class scriptCanendar2 : MonoBehaviour {
         textFieldCenteredStyle = GUI.skin.GetStyle("TextField");  //左寄せ
         textFieldCenteredStyle.alignment = TextAnchor.MiddleLeft;
 
-        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        labelCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
-        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * (float)fontSizeChange);
+        textFieldCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        labelCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBasic * fontSizeChange);
         
         labelCenteredStyle.fixedWidth = (Screen.width / 2);
         labelCenteredStyle.alignment = TextAnchor.MiddleCenter;
@@ -1365,7 +1365,7 @@ public class scriptCanendar2 : MonoBehaviour {
         GUILayout.EndArea();
 
         //ボタン
-        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * (float)fontSizeChange);
+        buttonCenteredStyle.fontSize = (int)(fontSizeBaseButton * fontSizeChange);
         GUILayout.BeginArea(new Rect(0, Screen.height - (Screen.height / iTateHosei / 2), Screen.width, Screen.height / iTateHosei));
         GUILayout.BeginHorizontal();
         if (GUILayout.Button(commonGetButtonTitle_Graph(), buttonCenteredStyle)) {

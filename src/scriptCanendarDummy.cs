@@ -383,13 +383,13 @@ public class scriptCanendarDummy : MonoBehaviour {
 		dtToday       = System.DateTime.ParseExact(nowYyyyMmDd, "yyyy/MM/dd", null);
 		// DayOfWeek counts Sunday as 0, so this subtracts today's weekday index and lands on the
 		// Sunday of the current week, or on today if today is Sunday.
-		dtLastSunday  = dtToday.AddDays((double)(0 - dtToday.DayOfWeek));
+		dtLastSunday  = dtToday.AddDays(0 - dtToday.DayOfWeek);
 		// Worked values: Wednesday (3) gives (7-3)%7-6 = -2, the Monday before. Sunday (0) gives
 		// 0-6 = -6, the Monday six days back. Monday (1) gives 6-6 = 0, today.
-		dtLastMonday  = dtToday.AddDays((double)((7 - (int)dtToday.DayOfWeek) % 7 - 6));
+		dtLastMonday  = dtToday.AddDays((7 - (int)dtToday.DayOfWeek) % 7 - 6);
 		// Worked values: Wednesday (3) gives -(4%7) = -4, the Saturday before. Saturday (6) gives
 		// -(7%7) = 0, today. Sunday (0) gives -(1%7) = -1, the day before.
-		dtLastSaturday= dtToday.AddDays((double)(-(((int)dtToday.DayOfWeek + 1) % 7)));
+		dtLastSaturday= dtToday.AddDays(-(((int)dtToday.DayOfWeek + 1) % 7));
 
 		// The Sunday start is also the fallback when startYoubi holds a value outside the three
 		// known options.
@@ -840,7 +840,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 
 				// In the week view each column is dtStartDay plus the column index, so the header
 				// order and the dates stay aligned.
-				System.DateTime dtWorkWeek = dtStartDay.AddDays((double)iY);
+				System.DateTime dtWorkWeek = dtStartDay.AddDays(iY);
 				strBtnYyyyMmDd = dtWorkWeek.ToString("yyyy/MM/dd");
 
 				isSeiriterm = false;
