@@ -432,7 +432,7 @@ public class scriptCanendar : MonoBehaviour
 								// In the first row, counting starts at the column whose weekday
 								// matches day 1 and then continues. Later rows keep counting until
 								// endDd.
-								if( ( iYY == 1 && ( iDay > 0 || iY3 == int.Parse(startWeekday.ToString("d"))) ) || (iYY != 1 && iDay < endDd ) ){
+								if( ( iYY == 1 && ( iDay > 0 || iY3 == (int)startWeekday) ) || (iYY != 1 && iDay < endDd ) ){
 									// 表示日(dd)
 									iDay ++ ;
 

@@ -478,7 +478,7 @@ public class scriptCanendar2 : MonoBehaviour {
                     // The first row begins drawing at the cell whose weekday matches the 1st of
                     // the month, and later rows draw until endDd.
                     if (
-                           (week == 1 && (this.iDay > 0 || iY == int.Parse(startWeekday.ToString("d"))))
+                           (week == 1 && (this.iDay > 0 || iY == (int)startWeekday))
                         || (week != 1 && (this.iDay < endDd)))
                     {
                         this.iDay += 1;                                    //日付をインクリメントして表示を始める

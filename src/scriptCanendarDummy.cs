@@ -687,7 +687,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 					// Draws an empty cell in two cases: in the first row until the column's
 					// weekday equals the weekday of the 1st, and after iDay reaches endDd. The
 					// month is laid out in 6 rows of 7, or 42 cells.
-					if ((false == ((iR == 1) && ((iDay <= 0) && (iGetDaysOfWeek != int.Parse(startWeekday.ToString("d"))))))
+					if ((false == ((iR == 1) && ((iDay <= 0) && (iGetDaysOfWeek != (int)startWeekday))))
 					     &&(false == (iDay >= endDd)))
 					{
 
