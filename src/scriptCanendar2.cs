@@ -42,8 +42,8 @@ public class scriptCanendar2 : MonoBehaviour {
     private GUIStyle textFieldCenteredStyle;
     private GUIStyle textAreaStyle;
 
-    private int iModeType = 0;                  //0:カレンダー, 1:設定, 2:生理日入力詳細, 3:グラフ, 4:履歴
-    private int iCalendarType = 0;              //0:月表示, 1:週表示
+    private int iModeType = iModeTypeCalendar;  //0:カレンダー, 1:設定, 2:生理日入力詳細, 3:グラフ, 4:履歴
+    private int iCalendarType = iCalendarTypeMonth; //0:月表示, 1:週表示
     private const int iModeTypeCalendar = 0;
     private const int iModeTypeSetting = 1;
     private const int iModeTypeInputDaysDetail = 2;
@@ -125,7 +125,7 @@ public class scriptCanendar2 : MonoBehaviour {
     private int hyojiTaiju = hyojiTaiju_kg;         //設定値   
     private int hyojiTaion = hyojiTaion_C;          //設定値   
     private int dateFormatSetup = dateFormatSetup_yyyyMMdd; //設定値
-    private int iMuki = 0;                    //設定値  0:Auto              1:Portrait             2:Lansdscape
+    private int iMuki = iMuki_Auto;           //設定値  0:Auto              1:Portrait             2:Lansdscape
     private const int iMuki_Auto = 0;               //半固定   テキスト住み分けで使用する
     private const int iMuki_Tate = 1;               //半固定   テキスト住み分けで使用する
     private const int iMuki_Yoko = 2;               //半固定   テキスト住み分けで使用する

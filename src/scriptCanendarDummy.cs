@@ -112,7 +112,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 	int fontSizeBaseLabelLittle = 15;
 	int fontSizeBaseLabelNormal = 22;
 	int fontSizeBaseBox = 15;
-	int fontSizeBaseButton = 20;
+	int fontSizeBaseButton = fontSizeBasic;
 	float fontSizeChange {
 		get; set;
 	}
@@ -124,11 +124,11 @@ public class scriptCanendarDummy : MonoBehaviour {
 	float iTateHoseiTate = 13f;
 	float iTateHoseiYoko = 9f;
 
-	int iMuki = 0;
-	int startYoubi = 0;
-	int hyojiTaiju = 0;
-	int hyojiTaion = 0;
-	int dateFormatSetup = 0;
+	int iMuki = iMuki_Auto;
+	int startYoubi = startYoubi_Sunday;
+	int hyojiTaiju = hyojiTaiju_kg;
+	int hyojiTaion = hyojiTaion_C;
+	int dateFormatSetup = dateFormatSetup_yyyyMMdd;
 
 	string nowYyyyMmDd;
 	string todayYyyyMmdd;
@@ -139,8 +139,8 @@ public class scriptCanendarDummy : MonoBehaviour {
 	Color colorSeiriTermYosoku;
 
 	// カレンダーのモード
-	int iModeType = 0; 
-	int iCalendarType = 0;
+	int iModeType = iModeTypeCalendar; 
+	int iCalendarType = iCalendarTypeMonth;
 
 	// 文字・スクロールバー関連
 	Vector2 scrollPositionStartYoubi;
