@@ -1719,21 +1719,21 @@ public class scriptCanendarDummy : MonoBehaviour {
 		                                                  GUILayout.Width(Screen.width), 
 		                                                  GUILayout.Height(Screen.height-(Screen.height/iHosei*2)));
 
-		string work;
-		System.TimeSpan dtTemp;
+		string workStrValueStart;
+		System.TimeSpan workTerm;
 
 		// Lists periods newest first, by walking the sorted start days backward.
 		for (int i = htSeiribiStart.Count; i > 0; i--)
 		{
-			work = (string)htSeiribiStart.GetByIndex(i-1);
-			debugPrint("workStrValueStart = " + work);
+			workStrValueStart = (string)htSeiribiStart.GetByIndex(i-1);
+			debugPrint("workStrValueStart = " + workStrValueStart);
 
 			// 生理の終了を確認
-			if ((true == htSeiribiTermKeyEndBi.ContainsKey(work))&&(false == string.Empty.Equals(htSeiribiTermKeyEndBi[work].ToString())))
+			if ((true == htSeiribiTermKeyEndBi.ContainsKey(workStrValueStart))&&(false == string.Empty.Equals(htSeiribiTermKeyEndBi[workStrValueStart].ToString())))
 			{
-				dtTemp = System.DateTime.Parse(htSeiribiTermKeyEndBi[work].ToString()) - System.DateTime.Parse(work);
+				workTerm = System.DateTime.Parse(htSeiribiTermKeyEndBi[workStrValueStart].ToString()) - System.DateTime.Parse(workStrValueStart);
 				// Length counts both ends: a start and end 4 days apart shows 5.
-				GUILayout.Label(System.DateTime.Parse(work).ToString(commonGetFormatYyyyMmDd(dateFormatSetup)) + " - " + System.DateTime.Parse(htSeiribiTermKeyEndBi[work].ToString()).ToString(commonGetFormatYyyyMmDd(dateFormatSetup)) + "   " + (dtTemp.Days + 1)+ commonGetOutLabel_Seiri_NichiKan());
+				GUILayout.Label(System.DateTime.Parse(workStrValueStart).ToString(commonGetFormatYyyyMmDd(dateFormatSetup)) + " - " + System.DateTime.Parse(htSeiribiTermKeyEndBi[workStrValueStart].ToString()).ToString(commonGetFormatYyyyMmDd(dateFormatSetup)) + "   " + (workTerm.Days + 1)+ commonGetOutLabel_Seiri_NichiKan());
 			}
 
 		}
@@ -2346,19 +2346,19 @@ public class scriptCanendarDummy : MonoBehaviour {
 		int iAfterCount = 0; // 生理開始から経過した日数を返す
 
 		string workStrValueStart;
-		System.TimeSpan dtTemp;
+		System.TimeSpan workTerm;
 
 		// Walks the start days from latest to oldest and stops at the first one on or before the
 		// target. The count therefore comes from the most recent period start.
 		for (int i = htSeiribiStart.Count; i > 0; i--)
 		{
 			workStrValueStart = (string)htSeiribiStart.GetByIndex(i-1);
-			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueStart);
-			if (dtTemp.Days >= 0)
+			workTerm = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueStart);
+			if (workTerm.Days >= 0)
 			{
 				// The start day counts as day 1. A target 3 days after the start gives 4. A target
 				// before every recorded start, or an empty list, gives 0.
-				iAfterCount = dtTemp.Days + 1;
+				iAfterCount = workTerm.Days + 1;
 				break;
 			}
 		}
@@ -2393,15 +2393,15 @@ public class scriptCanendarDummy : MonoBehaviour {
 		int iAfterCount = getSeiribiAfterCount(strTargetYyyyMmDd);
 
 		string workStrValueEnd;
-		System.TimeSpan dtTemp;
+		System.TimeSpan workTerm;
 
 		// The count is wrapped into the cycle only for dates after the last recorded end day.
 		// Dates up to and including that end show the raw count from the latest start.
 		if (htSeiribiEnd.Count > 0)
 		{
 			workStrValueEnd = (string)htSeiribiEnd.GetByIndex(htSeiribiEnd.Count-1);
-			dtTemp = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueEnd);
-			if (dtTemp.Days > 0 && seiriTerm > 0)
+			workTerm = System.DateTime.Parse(strTargetYyyyMmDd) - System.DateTime.Parse(workStrValueEnd);
+			if (workTerm.Days > 0 && seiriTerm > 0)
 			{
 				// Wraps the count into 1..seiriTerm. With seiriTerm 28, day 29 shows 1 and day 28
 				// gives 0, which is turned back into 28. A seiriTerm of 0 from the settings leaves
@@ -2565,7 +2565,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 			string workStrValueEnd;
 			string workStrTermKeyEnd;
 			string workStrTermValueEnd = string.Empty;
-			System.TimeSpan dtTemp;
+			System.TimeSpan workTerm;
 			// Pairs each start day with an end day. SortedList keeps keys in ordinal string order,
 			// and "yyyy/MM/dd" strings sort in date order, so starts are visited oldest first and
 			// each one takes the earliest unused end that is not before it.
@@ -2584,7 +2584,7 @@ public class scriptCanendarDummy : MonoBehaviour {
 				{
 					workStrValueEnd = (string)htSeiribiEnd.GetByIndex(j);
 
-					dtTemp = System.DateTime.Parse(workStrValueEnd) - System.DateTime.Parse(workStrValueStart);
+					workTerm = System.DateTime.Parse(workStrValueEnd) - System.DateTime.Parse(workStrValueStart);
 					debugPrint("***for loop End start j [" + j + "]! workStrValueEnd = " + workStrValueEnd);
 
 					// 既に他の開始日に割り当て済みの終了日は使用しない
@@ -2593,10 +2593,10 @@ public class scriptCanendarDummy : MonoBehaviour {
 						debugPrint("*** continue if (strCheckEndDte.IndexOf(workStrValueEnd) != -1) { workStrValueStart = " + workStrValueStart + " workStrValueEnd = " + workStrValueEnd + " strCheckEndDte = " + workStrTermValueEnd);
 						continue;
 					}
-					else if (dtTemp.Days >= 0)
+					else if (workTerm.Days >= 0)
 					{
 						// 開始日から終了日までの日付を生理期間として格納する
-						for (int k = 1; k <= dtTemp.Days; k++)
+						for (int k = 1; k <= workTerm.Days; k++)
 						{
 							System.DateTime dtWorkTemp = System.DateTime.Parse(workStrValueStart);
 							dtWorkTemp = dtWorkTemp.AddDays(k);
