@@ -144,7 +144,7 @@ public class Player
 	public string Show()
 	{
 		StringBuilder screen = new StringBuilder();
-		screen.AppendLine("screen " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height);
+		screen.AppendLine("screen " + Screen.width + "x" + Screen.height);
 		foreach (DrawnControl control in GUI.drawn)
 		{
 			string number = control.number < 0 ? string.Empty : "#" + control.number;
