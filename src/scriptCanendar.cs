@@ -475,7 +475,6 @@ public class scriptCanendar : MonoBehaviour
                                         //日付表示部分の文字列
 									    if(Screen.width < Screen.height){
                                             //縦向いてたときは日付で終了
-                                            strBi = strBi ;
 									    }else{
                                             // The cycle-day tag such as "[12]" is shown only in
                                             // landscape, where cells are wide enough.
@@ -590,7 +589,6 @@ public class scriptCanendar : MonoBehaviour
                         //日付表示部分の文字列
 						if(Screen.width < Screen.height){
                             //縦向いてたときは日付で終了
-                            strBi = strBi ;
 						}else{
                             strBi = strBi + " " + getBtnTitleAfterCount(workStrValueStart) ;
                         }
